@@ -168,8 +168,8 @@ namespace AutoStandby
             {
                 if (chkDispHideAppStart.Checked)
                 {
-                    this.WindowState = FormWindowState.Minimized;
                     this.ShowInTaskbar = false;
+                    this.WindowState = FormWindowState.Minimized;
                 }
             }
         }
