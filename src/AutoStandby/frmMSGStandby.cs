@@ -48,14 +48,8 @@ namespace AutoStandby
 
         private void DispMessage()
         {
-            if (frmParent.rdoTypeStop.Checked == true)
-            {
-                lblMSGStandby.Text = iRestCount.ToString() + "秒後に休止状態に移行します。";
-            }
-            else
-            {
-                lblMSGStandby.Text = iRestCount.ToString() + "秒後にスタンバイ状態に移行します。";
-            }
+            string sState = frmParent.rdoTypeStop.Checked ? "休止状態" : "スタンバイ状態";
+            lblMSGStandby.Text = iRestCount.ToString() + "秒後に" + sState + "に移行します。";
         }
         #endregion
     }
