@@ -404,14 +404,7 @@ namespace AutoStandby
             }
             else if (rdoCountStandby.Checked == true)
             {
-                if (Convert.ToInt32(cboStandbyHour.Text) == 0 && Convert.ToInt32(cboStandbyMinutes.Text) == 0)
-                {
-                    this.btnStandbyStop_Click(null, null);
-                    this.tomAppVisible_Click(null, null);
-                    MessageBox.Show("スタンバイは、00時00分後に設定できません。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
-                }
-                else if (cboStandbyHour.Text == "")
+                if (cboStandbyHour.Text == "")
                 {
                     MessageBox.Show("時間が選択されていません。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -419,6 +412,13 @@ namespace AutoStandby
                 else if (cboStandbyMinutes.Text == "")
                 {
                     MessageBox.Show("分が選択されていません。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+                else if (Convert.ToInt32(cboStandbyHour.Text) == 0 && Convert.ToInt32(cboStandbyMinutes.Text) == 0)
+                {
+                    this.btnStandbyStop_Click(null, null);
+                    this.tomAppVisible_Click(null, null);
+                    MessageBox.Show("スタンバイは、00時00分後に設定できません。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
             }

@@ -176,12 +176,16 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job3And4_StartRefusesZeroCountAndPastDate()
+        public void Job3And4_StartRefusesZeroOrEmptyCountAndPastDate()
         {
             frmMain frm = Open();
             frm.rdoCountStandby.Checked = true;
             Get<ComboBox>(frm, "cboStandbyHour").Text = "00";
             Get<ComboBox>(frm, "cboStandbyMinutes").Text = "00";
+            Assert.Equal("確認", Refused(() => Click(frm, "btnStandbyStart")));
+            Assert.Equal("停止中", Get<Label>(frm, "lblStandbyState").Text);
+
+            Get<ComboBox>(frm, "cboStandbyHour").SelectedIndex = -1;
             Assert.Equal("確認", Refused(() => Click(frm, "btnStandbyStart")));
             Assert.Equal("停止中", Get<Label>(frm, "lblStandbyState").Text);
 
