@@ -10,7 +10,7 @@ using Xunit;
 namespace AutoStandby.Tests
 {
     /// <summary>
-    /// ../shared/JOBS.md の仕事を、Program.Main が組むとおりの frmMain で確かめます。
+    /// 利用者の操作を、Program.Main が組むとおりの frmMain で確かめます。
     /// Serial.dat は各テストの前に退避し、後で元に戻します。
     /// </summary>
     public class frmMainTests : IDisposable
@@ -103,7 +103,7 @@ namespace AutoStandby.Tests
         #endregion
 
         [Fact]
-        public void Job1_MainOpensMainFormWithIconAndFirstRunTimes()
+        public void MainOpensMainFormWithIconAndFirstRunTimes()
         {
             string[] seen = null;
             Timer tim = new Timer { Interval = 200 };
@@ -123,7 +123,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job2_TimeOfDayStandsByAtThatMinute()
+        public void TimeOfDayStandsByAtThatMinute()
         {
             WaitUntilEarlyInMinute();
             frmMain frm = Open();
@@ -139,7 +139,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job3_CountdownShowsRestAndStandsByAtZeroThenGoesOn()
+        public void CountdownShowsRestAndStandsByAtZeroThenGoesOn()
         {
             frmMain frm = Open();
             frm.rdoCountStandby.Checked = true;
@@ -159,7 +159,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job3_RestBelowOneSecondShowsZeroButDoesNotStandByYet()
+        public void RestBelowOneSecondShowsZeroButDoesNotStandByYet()
         {
             frmMain frm = Open();
             frm.rdoCountStandby.Checked = true;
@@ -176,7 +176,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job3And4_StartRefusesZeroOrEmptyCountAndPastDate()
+        public void StartRefusesZeroOrEmptyCountAndPastDate()
         {
             frmMain frm = Open();
             frm.rdoCountStandby.Checked = true;
@@ -197,7 +197,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job4_DateAndTimeStandsByAtThatMinute()
+        public void DateAndTimeStandsByAtThatMinute()
         {
             WaitUntilEarlyInMinute();
             frmMain frm = Open();
@@ -212,7 +212,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job5_HibernateIsNamedAndTheDialogEndsByItselfAtZero()
+        public void HibernateIsNamedAndTheDialogEndsByItselfAtZero()
         {
             frmMain frm = Open();
             frm.rdoTypeStop.Checked = true;
@@ -230,7 +230,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job6_StopEndsTheCountAndEnablesTheSettings()
+        public void StopEndsTheCountAndEnablesTheSettings()
         {
             frmMain frm = Open();
             Get<ComboBox>(frm, "cboStandbyHourTime").Text = OtherHour();
@@ -247,7 +247,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job7_TrayHidesShowsAndEnds()
+        public void TrayHidesShowsAndEnds()
         {
             frmMain frm = Open();
             NotifyIcon nfyApp = Get<NotifyIcon>(frm, "nfyApp");
@@ -269,7 +269,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job8_StartingACountKeepsTheSettingsForTheNextStart()
+        public void StartingACountKeepsTheSettingsForTheNextStart()
         {
             frmMain frm = Open();
             frm.rdoCountStandby.Checked = true;
@@ -290,7 +290,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job9_CountStartsAtLaunch()
+        public void CountStartsAtLaunch()
         {
             frmMain frm = Open();
             Get<ComboBox>(frm, "cboStandbyHourTime").Text = OtherHour();
@@ -304,7 +304,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job10_HiddenInTheTrayAtLaunch()
+        public void HiddenInTheTrayAtLaunch()
         {
             frmMain frm = Open();
             Get<CheckBox>(frm, "chkDispHideAppStart").Checked = true;
@@ -317,7 +317,7 @@ namespace AutoStandby.Tests
         }
 
         [Fact]
-        public void Job11_EndingWritesTheStartupShortcutOrRemovesIt()
+        public void EndingWritesTheStartupShortcutOrRemovesIt()
         {
             frmMain frm = Open();
             Get<CheckBox>(frm, "chkSturtupShortcut").Checked = true;
