@@ -424,8 +424,7 @@ namespace AutoStandby
             }
             else if (rdoDayStandby.Checked == true)
             {
-                DateTime NowTime = DateTime.Now;
-                if (NowTime > dtpStandbyDay.Value)
+                if (DateTime.Now > dtpStandbyDay.Value)
                 {
                     MessageBox.Show("スタンバイの時刻を現在の時刻以上に設定してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
